@@ -11,17 +11,13 @@ namespace clUtilities
         public static void FilterTable(ref DataTable DT, String sValue, String sHeader, Int32 iCompare)
         {
             DataTable DTFiltered = DT.Clone();
-            foreach (DataRow DR in DT.Rows)
-            {
-                if (Convert.ToString(DR[sHeader]) == sValue) { DTFiltered.ImportRow(DR); }
-            }
+            foreach (DataRow DR in DT.Rows) { if (Convert.ToString(DR[sHeader]) == sValue) { DTFiltered.ImportRow(DR); } }
             DT = DTFiltered;
         }//FilterTable
 
         public static void PassStringToFloat(String sValue, String sDecSep, String sDecSepForbid, ref Single flValue)
         {
-            NumberFormatInfo NFInfo = new NumberFormatInfo();
-            NFInfo.NumberDecimalSeparator = sDecSep;
+            NumberFormatInfo NFInfo = new NumberFormatInfo { NumberDecimalSeparator = sDecSep };
             Single.TryParse(sValue.Replace(sDecSepForbid, sDecSep), NumberStyles.Float, NFInfo, out flValue);
         }//PassStringToFloat
 
