@@ -46,9 +46,9 @@ namespace CLDeliveryTime
                         GetDelTimeFromDR(DRLocal, sTubeLC, "TUBELENGTHS", ref boLongDelivT, sDecSep, sDecSepForbid);
                         if (!boLongDelivT) { GetDelTimeFromDR(DRLocal, sNRowsC, "NROWS", ref boLongDelivT, sDecSep, sDecSepForbid); }
                     }
-                    else { boLongDelivT = true; return; }
+                    else { boLongDelivT = true; }
                 }
-                else { boLongDelivT = true; return; }
+                else { boLongDelivT = true; }
             }
             else { boLongDelivT = true; }
         }//FlagDeliveryTime
