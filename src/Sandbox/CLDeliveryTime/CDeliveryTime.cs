@@ -24,7 +24,7 @@ namespace CLDeliveryTime
             String sTubeLC, String sNRowsC, ref Boolean boLongDelivT, String sDecSep,
             String sDecSepForbid, ref Int64 lngError, ref String sError)
         {
-            DataTable DTLocal = new DataTable();
+            DataTable DTLocal;
             Single flShellNTemp = new Single();
             String sShellNormTag = "";
 
